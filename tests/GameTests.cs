@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -40,7 +41,7 @@ public class GameTests
     /// <summary>The names of the vehicles spawned until there are count of them.</summary>
     static string Spawned(int count)
     {
-        var spawned = new System.Collections.Generic.List<HitCar>();
+        var spawned = new List<HitCar>();
         while (spawned.Count < count)
         {
             Engine.Step(Frame);
@@ -99,8 +100,8 @@ public class GameTests
         var start = vehicle.transform.position.z;
         Run(1);
         Assert.InRange(System.Math.Abs(vehicle.transform.position.z - start), speed - 0.1f, speed + 0.1f);
-        while (InScene(vehicle))
-            Engine.Step(Frame);
+        Run(60);
+        Assert.False(InScene(vehicle));
         var last = vehicle.transform.position;
         Assert.InRange(last.x, lastX - 3, lastX + 3);
         Assert.InRange(last.z, lastZ - 3, lastZ + 3);

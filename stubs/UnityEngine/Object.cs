@@ -27,8 +27,9 @@ namespace UnityEngine
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             Engine.roots.Add(copy);
+            var active = Engine.Objects().ToList();
             foreach (var behaviour in copies.Values.OfType<MonoBehaviour>())
-                if (behaviour.gameObject.activeInHierarchy)
+                if (active.Contains(behaviour.gameObject))
                     Engine.Send(behaviour, "Awake");
             return copy;
         }
@@ -69,11 +70,6 @@ namespace UnityEngine
         internal List<Component> components = new List<Component>();
 
         public bool activeSelf { get; private set; } = true;
-
-        public bool activeInHierarchy
-        {
-            get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
-        }
 
         public Transform transform
         {
