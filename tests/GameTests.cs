@@ -24,6 +24,14 @@ public class GameTests
             Engine.Step(Frame);
     }
 
+    /// <summary>0 pauses the game, 1 ends it, 2 completes the level; any other value leaves play running.</summary>
+    static void Halt(int state)
+    {
+        GameGUI.isPause = state == 0;
+        GameGUI.isGameOver = state == 1;
+        GameGUI.isLevelComplete = state == 2;
+    }
+
     static bool InScene(GameObject vehicle) => Object.FindObjectsOfType<HitCar>().Any(c => c.gameObject == vehicle);
 
     static bool Burning(GameObject vehicle) => vehicle.transform.FindChild("BurnParticle").gameObject.activeSelf;
@@ -79,9 +87,7 @@ public class GameTests
     public void Spawning_waits_while_paused_after_game_over_or_after_level_complete(int state)
     {
         Level.Build("city", 2, null);
-        GameGUI.isPause = state == 0;
-        GameGUI.isGameOver = state == 1;
-        GameGUI.isLevelComplete = state == 2;
+        Halt(state);
         Run(10);
         Assert.Empty(Object.FindObjectsOfType<HitCar>());
     }
@@ -214,9 +220,7 @@ public class GameTests
     {
         Level.Build(scene, 1, null);
         var car = Place("Car1");
-        GameGUI.isPause = state == 0;
-        GameGUI.isGameOver = state == 1;
-        GameGUI.isLevelComplete = state == 2;
+        Halt(state);
         int score = HitCar.Score;
         car.SendMessage("OnCollisionEnter", new Collision());
         Run(2.1f);
