@@ -66,6 +66,11 @@ public class MiddleMovement : MonoBehaviour
 			
 			transform.position = Vector3.MoveTowards(transform.position, position3.transform.position, Time.deltaTime *speed);
 		}
+		else
+		{
+			// Stop cleared every leg: the car stays put and skips the arrival checks below.
+			return;
+		}
 		
 		// Arrival means within 3 units in x and z, with y ignored. Later checks override earlier
 		// ones in the same frame.
@@ -122,7 +127,7 @@ public class MiddleMovement : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Clearing every flag skips all movement branches; the arrival checks below still run.
+	/// Stopping clears every leg, so Update neither moves the car nor runs the arrival checks.
 	/// </summary>
 	public void Stop()
 	{

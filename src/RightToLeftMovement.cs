@@ -73,6 +73,11 @@ public class RightToLeftMovement : MonoBehaviour
 			
 			transform.position = Vector3.MoveTowards(transform.position, position3.transform.position, Time.deltaTime *speed);
 		}
+		else
+		{
+			// Stop cleared every leg: the car stays put and skips the arrival checks below.
+			return;
+		}
 		
 		// Arrival means within 3 units of the waypoint in x and z, with y ignored. MoveTowards
 		// never overshoots, so each leg ends inside its box.
@@ -129,8 +134,7 @@ public class RightToLeftMovement : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Stopping clears every leg, but the arrival checks still run, so a car inside a box is given
-	/// a leg again next frame.
+	/// Stopping clears every leg, so Update neither moves the car nor runs the arrival checks.
 	/// </summary>
 	public void Stop()
 	{
